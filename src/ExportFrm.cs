@@ -4,7 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using DALMEVIA.Classes.ActivityLogEvents;
+using static DALMEVIA.Classes.ActivityLogEvents;
 using WDutils.Utils;
 
 namespace DALMEVIA
@@ -81,7 +81,7 @@ namespace DALMEVIA
             List<Classes.ActivityLog> activities = new List<Classes.ActivityLog>();
             // Headings are written only when the week or day changes from the previous entry, so
             // this order by creation time is needed for correct grouping.
-            activities = db.Request().OrderBy(activity => activity.getCreatedOn()).ToList();
+            activities = ((List<Classes.ActivityLog>)db.Request()).OrderBy(activity => activity.getCreatedOn()).ToList();
 
             // save it at the defined location
             DateTime activity_before = new DateTime();

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DALMEVIA.Classes;
-using WD.Properties;
+using DALMEVIA.Properties;
 using WDutils.Utils;
 
 namespace DALMEVIA
