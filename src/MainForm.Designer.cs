@@ -106,8 +106,13 @@ namespace DALMEVIA
             this.DGV_ActivityLog.AllowUserToAddRows = false;
             this.DGV_ActivityLog.AllowUserToDeleteRows = false;
             this.DGV_ActivityLog.BackgroundColor = System.Drawing.Color.FromArgb(30, 32, 36);
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             dataGridViewCellStyle1.ForeColor = System.Drawing.Color.White;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.DGV_ActivityLog.DefaultCellStyle = dataGridViewCellStyle1;
             this.DGV_ActivityLog.Location = new System.Drawing.Point(12, 64);
             this.DGV_ActivityLog.Name = "DGV_ActivityLog";

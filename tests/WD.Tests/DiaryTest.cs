@@ -17,25 +17,49 @@ namespace WD.Tests
 {
     /// <summary>
     /// Each test starts on a fresh database with the default settings, and has the main window
-    /// open as Program creates it.
+    /// open as Program creates it. Modal dialogs are answered from a timer, as a user would; one
+    /// that the test did not expect is closed and fails the test.
     /// </summary>
     public abstract class DiaryTest : IDisposable
     {
         protected static readonly DateTime Day = new DateTime(2026, 3, 10);
         protected MainForm main;
+        private Queue<Action<Form>> answers = new Queue<Action<Form>>();
+        private HashSet<Form> answered = new HashSet<Form>();
+        private List<String> unexpected = new List<String>();
+        private Timer dialogs = new Timer { Interval = 200 };
 
         protected DiaryTest()
         {
             File.Delete("./DATABASE/WD_Data.sqlite");
             Settings.Default.Reload();
+            dialogs.Tick += (s, e) =>
+            {
+                // A dialog object such as a SaveFileDialog may be shown again once it has closed.
+                answered.RemoveWhere(f => !f.Visible);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
+                if (dialog == null)
+                    return;
+                answered.Add(dialog);
+                if (answers.Count > 0)
+                    answers.Dequeue()(dialog);
+                else
+                {
+                    unexpected.Add(dialog.Text);
+                    dialog.Close();
+                }
+            };
+            dialogs.Start();
             main = new MainForm();
             main.Show();
         }
 
         public void Dispose()
         {
+            dialogs.Dispose();
             main.Dispose();
             Settings.Default.Reload();
+            Assert.Empty(unexpected);
         }
 
         protected static T field<T>(object o, String name)
@@ -83,24 +107,12 @@ namespace WD.Tests
         }
 
         /// <summary>
-        /// Answers the modal dialogs that open next, in turn, from a timer, as a user would.
+        /// Answers the modal dialogs that open next, in turn.
         /// </summary>
-        protected static void answer(params Action<Form>[] answers)
+        protected void answer(params Action<Form>[] answers)
         {
-            Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
-            HashSet<Form> answered = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !answered.Contains(f));
-                if (dialog == null)
-                    return;
-                answered.Add(dialog);
-                queue.Dequeue()(dialog);
-                if (queue.Count == 0)
-                    timer.Dispose();
-            };
-            timer.Start();
+            foreach (Action<Form> answer in answers)
+                this.answers.Enqueue(answer);
         }
     }
 }

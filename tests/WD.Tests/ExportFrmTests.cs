@@ -22,7 +22,7 @@ namespace WD.Tests
             answer(
                 saveAs =>
                 {
-                    saveAs.Controls.OfType<ComboBox>().Single(c => c.Focused).Text = file;
+                    saveAs.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
                     saveAs.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
                 },
                 box => { message = box.Text; box.Close(); });

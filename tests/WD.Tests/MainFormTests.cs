@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -44,6 +45,7 @@ namespace WD.Tests
 
             showDay(Day);
             Assert.Equal(new[] { "Standup meeting", "Code review" }, gridTexts());
+            grid.DrawToBitmap(new Bitmap(grid.Width, grid.Height), grid.ClientRectangle);
 
             field<TextBox>(main, "TB_Search").Text = "up meet";
             Assert.Equal(new[] { "Standup meeting" }, gridTexts());

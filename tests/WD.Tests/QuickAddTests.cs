@@ -31,26 +31,29 @@ namespace WD.Tests
         public void EnterStoresTheTextAtThePickedTime_EscHides_InAndOutStoreTheirMarks()
         {
             Assert.True(quickAdd.Visible);
+            field<DateTimePicker>(main, "DTP_Filter").Value = Day;
             quickAdd.dtQuickAddDate.Value = Day.AddHours(10.25);
             quickAdd.tbQuickAddText.Text = "Wrote the release notes";
             key(Keys.Return);
 
             Assert.False(quickAdd.Visible);
             Assert.Equal(unix(Day.AddHours(10.25)), entries(Day).Single().getCreatedOn());
-            field<DateTimePicker>(main, "DTP_Filter").Value = Day;
             Assert.Equal("Wrote the release notes", field<DataGridView>(main, "DGV_ActivityLog").Rows[0].Cells[4].Value);
 
-            quickAdd.Show();
+            field<Button>(main, "B_QuickAdd").PerformClick();
+            Assert.Equal("", quickAdd.tbQuickAddText.Text);
+            Assert.True((DateTime.Now - quickAdd.dtQuickAddDate.Value).TotalMinutes < 1);
             quickAdd.tbQuickAddText.Text = "Not meant";
             key(Keys.Escape);
             Assert.False(quickAdd.Visible);
 
             quickAdd.Show();
+            quickAdd.dtQuickAddDate.Value = Day.AddHours(9);
             click("b_Quick_In");
             quickAdd.Show();
             quickAdd.dtQuickAddDate.Value = Day.AddHours(17);
             click("b_Quick_Out");
-            Assert.Equal(new[] { "Wrote the release notes", ">>in", ">>out" }, texts(Day));
+            Assert.Equal(new[] { ">>in", "Wrote the release notes", ">>out" }, texts(Day));
             Assert.Equal(unix(Day.AddHours(17)), entries(Day)[2].getCreatedOn());
         }
 
@@ -94,6 +97,8 @@ namespace WD.Tests
             Assert.Equal(new[] { ">>in", "HOLIDAY", ">>out" }, texts(Day));
             Assert.Equal(new[] { unix(Day.AddHours(9)), unix(Day.AddHours(9)), unix(Day.AddHours(17)) },
                 entries(Day).Select(l => l.getCreatedOn()));
+            field<DateTimePicker>(main, "DTP_Filter").Value = Day;
+            Assert.Equal("8 h\nHOLIDAY", field<Label>(main, "L_WorkingHours").Text);
         }
 
         [Fact]
@@ -101,8 +106,8 @@ namespace WD.Tests
         {
             quickAdd.Hide();
             DateTime first = DateTime.Today.AddSeconds(30);
-            add(first, "Early start");
             add(DateTime.Now, "Later");
+            add(first, "Early start");
             quickAdd.Show();
 
             Double hours = (DateTime.Now - first).TotalHours;
