@@ -33,7 +33,7 @@ namespace WD.Tests
                     // The box is answered first; the main window is closed once it is gone.
                     answer.Tick += (x, y) =>
                     {
-                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
                         if (box != null)
                         {
                             caption = box.Text;
