@@ -16,6 +16,8 @@ namespace DALMEVIA
             if (disposing && (components != null))
             {
                 components.Dispose();
+                // Under Mono the icon is not added to components; it must not outlive the window.
+                NI_WD.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -186,7 +188,7 @@ namespace DALMEVIA
             this.B_PermanentDelete.ForeColor = System.Drawing.Color.Black;
             this.B_PermanentDelete.Location = new System.Drawing.Point(718, 172);
             this.B_PermanentDelete.Name = "B_PermanentDelete";
-            this.B_PermanentDelete.Size = new System.Drawing.Size(88, 30);
+            this.B_PermanentDelete.Size = new System.Drawing.Size(88, 36);
             this.B_PermanentDelete.TabIndex = 6;
             this.B_PermanentDelete.Text = "Permanent delete";
             this.B_PermanentDelete.UseVisualStyleBackColor = false;
@@ -213,6 +215,7 @@ namespace DALMEVIA
             // 
             // PG_Settings
             // 
+            this.PG_Settings.ForeColor = System.Drawing.SystemColors.ControlText;
             this.PG_Settings.Location = new System.Drawing.Point(812, 12);
             this.PG_Settings.Name = "PG_Settings";
             this.PG_Settings.Size = new System.Drawing.Size(296, 446);

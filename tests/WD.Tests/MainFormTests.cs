@@ -195,8 +195,12 @@ namespace WD.Tests
             Assert.False(main.IsDisposed);
             Assert.True(main.Visible);
 
+            // An icon left undisposed ends the process in an error from its finalizer.
+            bool iconDisposed = false;
+            field<NotifyIcon>(main, "NI_WD").Disposed += (s, e) => iconDisposed = true;
             field<NotifyIcon>(main, "NI_WD").ContextMenuStrip.Items[0].PerformClick();
             Assert.True(main.IsDisposed);
+            Assert.True(iconDisposed);
         }
     }
 }
