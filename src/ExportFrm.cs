@@ -65,62 +65,62 @@ namespace DALMEVIA
                 return;
 
             // This overwrites any existing file.
-            StreamWriter sw = new StreamWriter(SFD_Export.FileName, false);
-
-            // filter
-            GetActivityLogCollection db = new GetActivityLogCollection();
-
-            // This widens the range to whole days, so both chosen dates are included in full.
-            long unixBegin = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_BeginningOfDay(DTP_Filter_From.Value));
-            long unixEnd = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_EndOfDay(DTP_Filter_Untill.Value));
-
-            db.setTimeFilter_Start(unixBegin);
-            db.setTimeFilter_End(unixEnd);
-
-            // get activity from db
-            List<Classes.ActivityLog> activities = new List<Classes.ActivityLog>();
-            // Headings are written only when the week or day changes from the previous entry, so
-            // this order by creation time is needed for correct grouping.
-            activities = ((List<Classes.ActivityLog>)db.Request()).OrderBy(activity => activity.getCreatedOn()).ToList();
-
-            // save it at the defined location
-            DateTime activity_before = new DateTime();
-            // Skipped weekend entries leave activity_before unchanged, so headings follow the last
-            // written entry.
-            foreach (Classes.ActivityLog activity in activities)
+            // The writer is closed even when the export fails.
+            using (StreamWriter sw = new StreamWriter(SFD_Export.FileName, false))
             {
-                bool isWeekend = activity.getCreatedOnDateTime().DayOfWeek == DayOfWeek.Saturday ||
-                    activity.getCreatedOnDateTime().DayOfWeek == DayOfWeek.Sunday;
+                // filter
+                GetActivityLogCollection db = new GetActivityLogCollection();
 
-                // Exit if current activity is in the weekend and is disabled
-                if (!CB_ExportWeekends.Checked && isWeekend)
-                    continue;
+                // This widens the range to whole days, so both chosen dates are included in full.
+                long unixBegin = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_BeginningOfDay(DTP_Filter_From.Value).ToUniversalTime());
+                long unixEnd = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_EndOfDay(DTP_Filter_Untill.Value).ToUniversalTime());
 
-                // First check if it's a different week
-                if (weekNumber(activity.getCreatedOnDateTime()) != weekNumber(activity_before))
+                db.setTimeFilter_Start(unixBegin);
+                db.setTimeFilter_End(unixEnd);
+
+                // get activity from db
+                List<Classes.ActivityLog> activities = new List<Classes.ActivityLog>();
+                // Headings are written only when the week or day changes from the previous entry, so
+                // this order by creation time is needed for correct grouping.
+                activities = ((List<Classes.ActivityLog>)db.Request()).OrderBy(activity => activity.getCreatedOn()).ToList();
+
+                // save it at the defined location
+                DateTime activity_before = new DateTime();
+                // Skipped weekend entries leave activity_before unchanged, so headings follow the last
+                // written entry.
+                foreach (Classes.ActivityLog activity in activities)
                 {
-                    // next week
-                    sw.WriteLine("");
-                    sw.WriteLine("------------------<<< Week : " + weekNumber(activity.getCreatedOnDateTime()) + " >>>------------------");
-                    if (activity.getCreatedOnDateTime().Date != activity_before.Date)
-                        sw.WriteLine("--------- Day : " + activity.getCreatedOnDateTime().ToLongDateString() + " --------");
-                }
-                else
-                {
-                    // check if it's a different day
-                    if (activity.getCreatedOnDateTime().Date != activity_before.Date)
-                        sw.WriteLine("--------- Day : " + activity.getCreatedOnDateTime().ToLongDateString() + " --------");
-                }
+                    bool isWeekend = activity.getCreatedOnDateTime().ToLocalTime().DayOfWeek == DayOfWeek.Saturday ||
+                        activity.getCreatedOnDateTime().ToLocalTime().DayOfWeek == DayOfWeek.Sunday;
 
-                // write line
-                sw.WriteLine((isWeekend ? "*" : "") + "[" + activity.getCreatedOnDateTime().ToShortDateString() + " " + activity.getCreatedOnDateTime().ToShortTimeString() + "] " +
-                    activity.getText());
+                    // Exit if current activity is in the weekend and is disabled
+                    if (!CB_ExportWeekends.Checked && isWeekend)
+                        continue;
 
-                // save activity
-                activity_before = activity.getCreatedOnDateTime();
+                    // First check if it's the first entry or a different week
+                    if (activity_before == new DateTime() || weekNumber(activity.getCreatedOnDateTime().ToLocalTime()) != weekNumber(activity_before))
+                    {
+                        // next week
+                        sw.WriteLine("");
+                        sw.WriteLine("------------------<<< Week : " + weekNumber(activity.getCreatedOnDateTime().ToLocalTime()) + " >>>------------------");
+                        if (activity.getCreatedOnDateTime().ToLocalTime().Date != activity_before.Date)
+                            sw.WriteLine("--------- Day : " + activity.getCreatedOnDateTime().ToLocalTime().ToLongDateString() + " --------");
+                    }
+                    else
+                    {
+                        // check if it's a different day
+                        if (activity.getCreatedOnDateTime().ToLocalTime().Date != activity_before.Date)
+                            sw.WriteLine("--------- Day : " + activity.getCreatedOnDateTime().ToLocalTime().ToLongDateString() + " --------");
+                    }
+
+                    // write line
+                    sw.WriteLine((isWeekend ? "*" : "") + "[" + activity.getCreatedOnDateTime().ToLocalTime().ToShortDateString() + " " + activity.getCreatedOnDateTime().ToLocalTime().ToShortTimeString() + "] " +
+                        activity.getText());
+
+                    // save activity
+                    activity_before = activity.getCreatedOnDateTime().ToLocalTime();
+                }
             }
-
-            sw.Close();
 
             // show message
             MessageBox.Show("Export successfuly saved.", "Export saved",

@@ -80,14 +80,14 @@ namespace DALMEVIA
             if (this.Visible)
             {
                 ActivityLogEvents.GetActivityLogCollection l_GetActivityLogCollection = new ActivityLogEvents.GetActivityLogCollection();
-                long l_TimeFilter_Start = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_BeginningOfDay(DateTime.Now));
-                long l_TimeFilter_End = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_EndOfDay(DateTime.Now));
+                long l_TimeFilter_Start = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_BeginningOfDay(DateTime.Now).ToUniversalTime());
+                long l_TimeFilter_End = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_EndOfDay(DateTime.Now).ToUniversalTime());
                 l_GetActivityLogCollection.setTimeFilter_Start(l_TimeFilter_Start);
                 l_GetActivityLogCollection.setTimeFilter_End(l_TimeFilter_End);
 
                 List<ActivityLog> l_GetActivityLogsResult = new List<ActivityLog>();
                 l_GetActivityLogsResult = (List<ActivityLog>)l_GetActivityLogCollection.Request();
-                if (l_GetActivityLogsResult.Count() > 0)
+                if (l_GetActivityLogsResult != null && l_GetActivityLogsResult.Count() > 0)
                 {
                     // The entry sorted first by creation time is the day's earliest, so the figure
                     // shown is hours since the first entry of the day, not since the latest one.
@@ -164,8 +164,8 @@ namespace DALMEVIA
             {
                 long l_TimeFilter_Start = 0;
                 long l_TimeFilter_End = 0;
-                l_TimeFilter_Start = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_BeginningOfDay(dtQuickAddDate.Value));
-                l_TimeFilter_End = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_EndOfDay(dtQuickAddDate.Value));
+                l_TimeFilter_Start = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_BeginningOfDay(dtQuickAddDate.Value).ToUniversalTime());
+                l_TimeFilter_End = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_EndOfDay(dtQuickAddDate.Value).ToUniversalTime());
                 l_GetActivityLogCollection.setTimeFilter_Start(l_TimeFilter_Start);
                 l_GetActivityLogCollection.setTimeFilter_End(l_TimeFilter_End);
             }

@@ -84,8 +84,8 @@ namespace DALMEVIA.Classes
                         if (longTimeStamp_End != 0)
                         strSQL                            += " and " + ActivityLog.ACTIVITY_LOG_CREATED_ON + " < " + longTimeStamp_End.ToString();
 
-                        // This branch has no order by, so row order comes from the database.
-                        strSQL                            += ";";
+                        // Rows come back oldest first here too, for the grid.
+                        strSQL                            += " order by " + ActivityLog.ACTIVITY_LOG_CREATED_ON + " ASC;";
 
                     }
                     else //dict count is NOT greater than 0 characters
@@ -204,8 +204,8 @@ namespace DALMEVIA.Classes
                     long timestamp_end = long.MinValue;
                     long timestamp_start = long.MinValue;
 
-                    timestamp_start = WDutils.Utils.Unix.GetUnixTimestampSecondsFromDateTime(WDutils.Utils.Unix.GetDateTime_BeginningOfDay(dtFilter));
-                    timestamp_end = WDutils.Utils.Unix.GetUnixTimestampSecondsFromDateTime(WDutils.Utils.Unix.GetDateTime_EndOfDay(dtFilter));
+                    timestamp_start = WDutils.Utils.Unix.GetUnixTimestampSecondsFromDateTime(WDutils.Utils.Unix.GetDateTime_BeginningOfDay(dtFilter).ToUniversalTime());
+                    timestamp_end = WDutils.Utils.Unix.GetUnixTimestampSecondsFromDateTime(WDutils.Utils.Unix.GetDateTime_EndOfDay(dtFilter).ToUniversalTime());
 
                     objGetActivityLogCollection.setTimeFilter_Start(timestamp_start);
                     objGetActivityLogCollection.setTimeFilter_End(timestamp_end);
@@ -510,8 +510,8 @@ namespace DALMEVIA.Classes
                 List<Double>                retval = new List<Double>();
                 //1. Get Non-deleted recordsfor that day (select *)
 
-                long timestamp_start = WDutils.Utils.Unix.GetUnixTimestampSecondsFromDateTime(WDutils.Utils.Unix.GetDateTime_BeginningOfDay(DTDay));
-                long timestamp_end = WDutils.Utils.Unix.GetUnixTimestampSecondsFromDateTime(WDutils.Utils.Unix.GetDateTime_EndOfDay(DTDay));
+                long timestamp_start = WDutils.Utils.Unix.GetUnixTimestampSecondsFromDateTime(WDutils.Utils.Unix.GetDateTime_BeginningOfDay(DTDay).ToUniversalTime());
+                long timestamp_end = WDutils.Utils.Unix.GetUnixTimestampSecondsFromDateTime(WDutils.Utils.Unix.GetDateTime_EndOfDay(DTDay).ToUniversalTime());
                 GetActivityLogCollection objGetActivityLogCollection = new GetActivityLogCollection();
                 objGetActivityLogCollection.setShowDeleted(boolIncludeDeleted);
                 objGetActivityLogCollection.setTimeFilter_Start(timestamp_start);
@@ -519,7 +519,8 @@ namespace DALMEVIA.Classes
                 List<ActivityLog> list = new List<ActivityLog>();
                 List<ActivityLog> raw = (List<ActivityLog>)objGetActivityLogCollection.Request();
                 // Sorting here makes the total independent of the order the query returned rows
-                // in.
+                // in. A failed query (null) leaves the list empty.
+                if (raw != null)
                 list = raw.OrderBy(activity => activity.getCreatedOn()).ToList();
 
                 long index_out = -1;

@@ -19,7 +19,7 @@ namespace DALMEVIA.Classes
         protected override void OnPaint(PaintEventArgs e)
         {
             Size tSize = TextRenderer.MeasureText(Text, Font);
-            Rectangle borderRect = e.ClipRectangle;
+            Rectangle borderRect = ClientRectangle;
             borderRect.Y = (borderRect.Y + (tSize.Height / 2));
             borderRect.Height = (borderRect.Height - (tSize.Height / 2));
             ControlPaint.DrawBorder(e.Graphics, borderRect, _borderColor, ButtonBorderStyle.Solid);

@@ -6,7 +6,7 @@ namespace DALMEVIA.Classes
     {
         public VerticalProgressBar()
         {
-            this.SetStyle(System.Windows.Forms.ControlStyles.AllPaintingInWmPaint, true);
+            this.SetStyle(System.Windows.Forms.ControlStyles.AllPaintingInWmPaint | System.Windows.Forms.ControlStyles.UserPaint, true);
         }
 
         protected override System.Windows.Forms.CreateParams CreateParams
@@ -35,6 +35,7 @@ namespace DALMEVIA.Classes
             brush = new SolidBrush(ForeColor);
             // The fill is anchored to the bottom edge, so it grows upward.
             e.Graphics.FillRectangle(brush, Width - rectangle.Width, Height - rectangle.Height, rectangle.Width, rectangle.Height);
+            brush.Dispose();
 
         }
 

@@ -96,8 +96,8 @@ namespace WD.Tests
         {
             ActivityLogEvents.GetActivityLogCollection l_Get = new ActivityLogEvents.GetActivityLogCollection();
             l_Get.setShowDeleted(showDeleted);
-            l_Get.setTimeFilter_Start(Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_BeginningOfDay(day)));
-            l_Get.setTimeFilter_End(Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_EndOfDay(day)));
+            l_Get.setTimeFilter_Start(Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_BeginningOfDay(day).ToUniversalTime()));
+            l_Get.setTimeFilter_End(Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_EndOfDay(day).ToUniversalTime()));
             return (List<ActivityLog>)l_Get.Request();
         }
 

@@ -44,7 +44,9 @@ namespace WD.Tests
             Assert.Equal(6, lines.Length);
             Assert.Equal("------------------<<< Week : 10 >>>------------------", lines[0]);
             Assert.StartsWith("--------- Day : ", lines[1]);
-            Assert.Matches(@"^\[\S+ \S+\] Tuesday work$", lines[2]);
+            // Local dates and times, as the entries were added.
+            DateTime tuesday = new DateTime(2026, 3, 3, 9, 0, 0);
+            Assert.Equal("[" + tuesday.ToShortDateString() + " " + tuesday.ToShortTimeString() + "] Tuesday work", lines[2]);
             Assert.Equal("------------------<<< Week : 11 >>>------------------", lines[3]);
             Assert.EndsWith("] Next Tuesday work", lines[5]);
 

@@ -47,6 +47,14 @@ namespace WD.Tests
             Assert.Equal(new[] { "Standup meeting", "Code review" }, gridTexts());
             grid.DrawToBitmap(new Bitmap(grid.Width, grid.Height), grid.ClientRectangle);
 
+            // A partial repaint draws the filter box's border at its edges, not around the part.
+            GroupBox filter = field<GroupBox>(main, "EGB_Filter");
+            Bitmap painted = new Bitmap(filter.Width, filter.Height);
+            using (Graphics graphics = Graphics.FromImage(painted))
+                call(filter, "OnPaint", new PaintEventArgs(graphics, new Rectangle(100, 20, 50, 25)));
+            Assert.Equal(Color.FromArgb(40, 42, 46).ToArgb(), painted.GetPixel(0, 35).ToArgb());
+            Assert.Equal(0, painted.GetPixel(100, 35).ToArgb());
+
             field<TextBox>(main, "TB_Search").Text = "up meet";
             Assert.Equal(new[] { "Standup meeting" }, gridTexts());
 
