@@ -91,26 +91,26 @@ namespace DALMEVIA
                 {
                     // The entry sorted first by creation time is the day's earliest, so the figure
                     // shown is hours since the first entry of the day, not since the latest one.
-                    long lastActivity = Unix.GetUnixTimestampSecondsFromDateTime(l_GetActivityLogsResult.OrderBy(activity => activity.getCreatedOn()).ToList()[0].getCreatedOnDateTime());
+                    long firstActivity = Unix.GetUnixTimestampSecondsFromDateTime(l_GetActivityLogsResult.OrderBy(activity => activity.getCreatedOn()).ToList()[0].getCreatedOnDateTime());
 
                     // "Now" is moved to UTC in the same way entries are stored before the
                     // subtraction. Seconds divided by 3600.0 give fractional hours, e.g. 27000 s =
                     // 7.5 h.
-                    Double TimeSinceLastActivity =
+                    Double TimeSinceFirstActivity =
                         (
                          (Unix.GetUnixTimestampSecondsFromDateTime(DateTime.Now - TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now)) -
-                          lastActivity)
+                          firstActivity)
                          / 3600.0);
 
                     // With the "#.##" format a value under 1 shows no leading zero, e.g. 0.5 is
                     // shown as ".5", and exactly 0 is shown as an empty string.
-                    this.Text = "QuickAdd - " + TimeSinceLastActivity.ToString("#.##");
+                    this.Text = "QuickAdd - " + TimeSinceFirstActivity.ToString("#.##");
 
-                    L_Quick_TimePassed.Text = ("Spent: " + TimeSinceLastActivity.ToString("#.##") + " h");
+                    L_Quick_TimePassed.Text = ("Spent: " + TimeSinceFirstActivity.ToString("#.##") + " h");
 
                     // Red marks more than 8 hours since the first entry, the same length as a
                     // booked holiday day.
-                    if (TimeSinceLastActivity > 8)
+                    if (TimeSinceFirstActivity > 8)
                     {
                         L_Quick_TimePassed.ForeColor = System.Drawing.Color.Red;
                     }

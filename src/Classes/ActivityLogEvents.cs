@@ -251,9 +251,9 @@ namespace DALMEVIA.Classes
 
                 //create the row
                 if (objActivityLog_List != null)
-                    foreach (ActivityLog pen in objActivityLog_List)
+                    foreach (ActivityLog objActivityLog in objActivityLog_List)
                     {
-                        DGV.Rows.Add(pen.getID(), pen.getCreatedOnDateTime().ToLocalTime().ToString(), pen.getModifiedOnDateTime().ToLocalTime().ToString(), pen.getDeletedOnDateTime2String(), pen.getText().ToString());
+                        DGV.Rows.Add(objActivityLog.getID(), objActivityLog.getCreatedOnDateTime().ToLocalTime().ToString(), objActivityLog.getModifiedOnDateTime().ToLocalTime().ToString(), objActivityLog.getDeletedOnDateTime2String(), objActivityLog.getText().ToString());
 
                     }
 
@@ -410,17 +410,17 @@ namespace DALMEVIA.Classes
 
             public void Publish()
             {
-                GetActivityLog getPens                  = new GetActivityLog();
+                GetActivityLog getActivityLog           = new GetActivityLog();
                 // Deleted rows must be included, or the lookup of a row that was already deleted
                 // returns null.
-                getPens.setShowDeleted(true);
-                getPens.setID(strActivityLogID);
+                getActivityLog.setShowDeleted(true);
+                getActivityLog.setID(strActivityLogID);
 
-                ActivityLog objActivityLog              = getPens.Request();
+                ActivityLog objActivityLog              = getActivityLog.Request();
                 objActivityLog.setDeletedOn(WDutils.Utils.Unix.GetCurrentUnixTimestampSeconds());
 
-                UpdateActivityLog updatedActivtyLog     = new UpdateActivityLog(objActivityLog);
-                updatedActivtyLog.Publish();
+                UpdateActivityLog updatedActivityLog     = new UpdateActivityLog(objActivityLog);
+                updatedActivityLog.Publish();
 
             }
 
@@ -453,8 +453,8 @@ namespace DALMEVIA.Classes
                 ActivityLog objActivityLog              = getActivityLog.Request();
                 objActivityLog.setDeletedOn(-1);
 
-                UpdateActivityLog updatedActivtyLog     = new UpdateActivityLog(objActivityLog);
-                updatedActivtyLog.Publish();
+                UpdateActivityLog updatedActivityLog     = new UpdateActivityLog(objActivityLog);
+                updatedActivityLog.Publish();
 
             }
 
@@ -523,17 +523,17 @@ namespace DALMEVIA.Classes
                 if (raw != null)
                 list = raw.OrderBy(activity => activity.getCreatedOn()).ToList();
 
-                long index_out = -1;
-                long index_in = -1;
+                long span_start = -1;
+                long span_end = -1;
                 long total_worked_seconds = 0;
                 bool isHoliday = false;
 
                 foreach (ActivityLog item in list)
                 {
-                    if (index_out == -1)
-                        index_out = item.getCreatedOn();
+                    if (span_start == -1)
+                        span_start = item.getCreatedOn();
 
-                    index_in = item.getCreatedOn();
+                    span_end = item.getCreatedOn();
 
                     // A holiday is any text containing HOLIDAY, or exactly CO, ignoring case. One
                     // such entry marks the whole day.
@@ -547,18 +547,18 @@ namespace DALMEVIA.Classes
                     // of a span it adds zero.
                     if (item.getText() == ">>out")
                     {
-                        index_in = item.getCreatedOn();
-                        total_worked_seconds += (index_in - index_out);
-                        index_out = -1;
+                        span_end = item.getCreatedOn();
+                        total_worked_seconds += (span_end - span_start);
+                        span_start = -1;
                     }
                     else
                     if (list[list.Count - 1].getID() == item.getID())   //in-case the last entry has no >> out, take account the time anyway
                     {
                         // Reached only for the day's last entry when it is not ">>out"; its time
                         // closes the open span. A day with a single entry totals zero.
-                        index_in = item.getCreatedOn();
-                        total_worked_seconds += (index_in - index_out);
-                        index_out = -1;
+                        span_end = item.getCreatedOn();
+                        total_worked_seconds += (span_end - span_start);
+                        span_start = -1;
                     }
                 }
 
