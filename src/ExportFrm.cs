@@ -79,10 +79,9 @@ namespace DALMEVIA
                 db.setTimeFilter_End(unixEnd);
 
                 // get activity from db
-                List<Classes.ActivityLog> activities = new List<Classes.ActivityLog>();
                 // Headings are written only when the week or day changes from the previous entry, so
                 // this order by creation time is needed for correct grouping.
-                activities = ((List<Classes.ActivityLog>)db.Request()).OrderBy(activity => activity.getCreatedOn()).ToList();
+                List<Classes.ActivityLog> activities = ((List<Classes.ActivityLog>)db.Request()).OrderBy(activity => activity.getCreatedOn()).ToList();
 
                 // save it at the defined location
                 DateTime activity_before = new DateTime();

@@ -85,8 +85,7 @@ namespace DALMEVIA
                 l_GetActivityLogCollection.setTimeFilter_Start(l_TimeFilter_Start);
                 l_GetActivityLogCollection.setTimeFilter_End(l_TimeFilter_End);
 
-                List<ActivityLog> l_GetActivityLogsResult = new List<ActivityLog>();
-                l_GetActivityLogsResult = (List<ActivityLog>)l_GetActivityLogCollection.Request();
+                List<ActivityLog> l_GetActivityLogsResult = (List<ActivityLog>)l_GetActivityLogCollection.Request();
                 if (l_GetActivityLogsResult != null && l_GetActivityLogsResult.Count() > 0)
                 {
                     // The entry sorted first by creation time is the day's earliest, so the figure
@@ -162,10 +161,8 @@ namespace DALMEVIA
             // day bounds.
             if (dtQuickAddDate.Value.Year != 0001)
             {
-                long l_TimeFilter_Start = 0;
-                long l_TimeFilter_End = 0;
-                l_TimeFilter_Start = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_BeginningOfDay(dtQuickAddDate.Value).ToUniversalTime());
-                l_TimeFilter_End = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_EndOfDay(dtQuickAddDate.Value).ToUniversalTime());
+                long l_TimeFilter_Start = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_BeginningOfDay(dtQuickAddDate.Value).ToUniversalTime());
+                long l_TimeFilter_End = Unix.GetUnixTimestampSecondsFromDateTime(Unix.GetDateTime_EndOfDay(dtQuickAddDate.Value).ToUniversalTime());
                 l_GetActivityLogCollection.setTimeFilter_Start(l_TimeFilter_Start);
                 l_GetActivityLogCollection.setTimeFilter_End(l_TimeFilter_End);
             }
@@ -181,14 +178,14 @@ namespace DALMEVIA
                 {
                     l_quickPeek.Text =
                         l_quickPeek.Text + "[" + l_ActivityLog.getCreatedOnDateTime().ToLocalTime().ToShortTimeString() + "] " +
-                        l_ActivityLog.getText().ToString() + "    ";
+                        l_ActivityLog.getText() + "    ";
                 }
             }
         }
 
         private void l_quickPeek_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(l_quickPeek.Text.ToString(), "QuickPeek", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(l_quickPeek.Text, "QuickPeek", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void bQHoliday_Click(object sender, EventArgs e)

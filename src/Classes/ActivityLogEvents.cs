@@ -47,7 +47,6 @@ namespace DALMEVIA.Classes
                 try
                 {
                    SQLiteDatabase objSQLiteDatabase       = new SQLiteDatabase();
-                   DataTable objDataTable                 = new DataTable();
                    String strSQL                          = "select *";
                    strSQL                                += " from " + ActivityLogEvents.ACTIVITY_LOG_TABLE;
 
@@ -116,7 +115,7 @@ namespace DALMEVIA.Classes
 
                     }
 
-                   objDataTable                           = objSQLiteDatabase.GetDataTable(strSQL);
+                   DataTable objDataTable                 = objSQLiteDatabase.GetDataTable(strSQL);
                    List<ActivityLog> objActivityLogList   = new List<ActivityLog>();
 
                    foreach (DataRow item in objDataTable.Rows)
@@ -130,7 +129,7 @@ namespace DALMEVIA.Classes
                 catch (Exception ex)
                 {
                     // Any failure is reported in a message box and returns null instead of a list.
-                    MessageBox.Show("The following error has occurred:\n\n" + ex.Message.ToString() + "\r\n" + ex.StackTrace.ToString() + "\r\n");
+                    MessageBox.Show("The following error has occurred:\n\n" + ex.Message + "\r\n" + ex.StackTrace + "\r\n");
                     return null;
                 }
             }
@@ -191,8 +190,6 @@ namespace DALMEVIA.Classes
             public void Request()
             {
                 //Pull all records using this condition settings
-                List<ActivityLog>  objActivityLog_List            = new List<ActivityLog>();
-
                 GetActivityLogCollection objGetActivityLogCollection = new GetActivityLogCollection();
 
                 objGetActivityLogCollection.setShowDeleted(boolShowDeleted);
@@ -201,11 +198,8 @@ namespace DALMEVIA.Classes
                 // limited to a day.
                 if (dtFilter.Year != 1)
                 {
-                    long timestamp_end = long.MinValue;
-                    long timestamp_start = long.MinValue;
-
-                    timestamp_start = WDutils.Utils.Unix.GetUnixTimestampSecondsFromDateTime(WDutils.Utils.Unix.GetDateTime_BeginningOfDay(dtFilter).ToUniversalTime());
-                    timestamp_end = WDutils.Utils.Unix.GetUnixTimestampSecondsFromDateTime(WDutils.Utils.Unix.GetDateTime_EndOfDay(dtFilter).ToUniversalTime());
+                    long timestamp_start = WDutils.Utils.Unix.GetUnixTimestampSecondsFromDateTime(WDutils.Utils.Unix.GetDateTime_BeginningOfDay(dtFilter).ToUniversalTime());
+                    long timestamp_end = WDutils.Utils.Unix.GetUnixTimestampSecondsFromDateTime(WDutils.Utils.Unix.GetDateTime_EndOfDay(dtFilter).ToUniversalTime());
 
                     objGetActivityLogCollection.setTimeFilter_Start(timestamp_start);
                     objGetActivityLogCollection.setTimeFilter_End(timestamp_end);
@@ -220,7 +214,7 @@ namespace DALMEVIA.Classes
                     objGetActivityLogCollection.setText("%" + this.strSearchText + "%");
                 }
 
-                objActivityLog_List = (List<ActivityLog>)objGetActivityLogCollection.Request();              
+                List<ActivityLog> objActivityLog_List = (List<ActivityLog>)objGetActivityLogCollection.Request();              
 
                 //Calculate number of columns dynamically based on settings.Designer.cs entries
                 System.Configuration.SettingsPropertyCollection settingsPropertyCollection = global::DALMEVIA.Properties.Settings.Default.Properties;
@@ -253,7 +247,7 @@ namespace DALMEVIA.Classes
                 if (objActivityLog_List != null)
                     foreach (ActivityLog objActivityLog in objActivityLog_List)
                     {
-                        DGV.Rows.Add(objActivityLog.getID(), objActivityLog.getCreatedOnDateTime().ToLocalTime().ToString(), objActivityLog.getModifiedOnDateTime().ToLocalTime().ToString(), objActivityLog.getDeletedOnDateTime2String(), objActivityLog.getText().ToString());
+                        DGV.Rows.Add(objActivityLog.getID(), objActivityLog.getCreatedOnDateTime().ToLocalTime().ToString(), objActivityLog.getModifiedOnDateTime().ToLocalTime().ToString(), objActivityLog.getDeletedOnDateTime2String(), objActivityLog.getText());
 
                     }
 
@@ -564,9 +558,9 @@ namespace DALMEVIA.Classes
 
                 // The result is [hours, seconds, holiday 1 or 0]; 27000 s gives 7.5 h. An empty
                 // day returns [0, 0, 0].
-                retval.Add((Double)total_worked_seconds / 3600d);
-                retval.Add((Double)total_worked_seconds);
-                retval.Add(isHoliday ? (Double)1d : 0d);
+                retval.Add(total_worked_seconds / 3600d);
+                retval.Add(total_worked_seconds);
+                retval.Add(isHoliday ? 1d : 0d);
 
                 return retval;
             }

@@ -21,18 +21,17 @@ namespace DALMEVIA.Classes
 
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
-            System.Drawing.Brush brush = null;
             System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, this.Width, this.Height);
             // Fill fraction; with Minimum 0, Maximum 200 and Value 50 it is 0.25, so a 100 px bar
             // fills 25 px.
-            double scaleFactor = (((double)Value - (double)Minimum) / ((double)Maximum - (double)Minimum));
+            double scaleFactor = ((double)(Value - Minimum) / (Maximum - Minimum));
 
             // The track is drawn only when visual styles are available; the fill is always drawn.
             if (System.Windows.Forms.ProgressBarRenderer.IsSupported)
                 System.Windows.Forms.ProgressBarRenderer.DrawVerticalBar(e.Graphics, rectangle);
 
             rectangle.Height = (int)(rectangle.Height * scaleFactor);
-            brush = new SolidBrush(ForeColor);
+            System.Drawing.Brush brush = new SolidBrush(ForeColor);
             // The fill is anchored to the bottom edge, so it grows upward.
             e.Graphics.FillRectangle(brush, Width - rectangle.Width, Height - rectangle.Height, rectangle.Width, rectangle.Height);
             brush.Dispose();

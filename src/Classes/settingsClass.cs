@@ -33,8 +33,8 @@ namespace DALMEVIA.Classes
             // unchecked.
             m_ACTIVITY_LOG_REMIND_AFTER_MINUTES  = DALMEVIA.Properties.Settings.Default.ACTIVITY_LOG_REMIND_AFTER_MINUTES.ToString();
             m_AUTOMATIC_BACKUP_ENABLE            = DALMEVIA.Properties.Settings.Default.AUTOMATIC_BACKUP_ENABLE;
-            m_AUTOMATIC_BACKUP_TIME              = DALMEVIA.Properties.Settings.Default.AUTOMATIC_BACKUP_TIME.ToString();
-            m_AUTOMATIC_BACKUP_PATH              = DALMEVIA.Properties.Settings.Default.AUTOMATIC_BACKUP_PATH.ToString();
+            m_AUTOMATIC_BACKUP_TIME              = DALMEVIA.Properties.Settings.Default.AUTOMATIC_BACKUP_TIME;
+            m_AUTOMATIC_BACKUP_PATH              = DALMEVIA.Properties.Settings.Default.AUTOMATIC_BACKUP_PATH;
             m_UI_START_MINIMIZED                 = DALMEVIA.Properties.Settings.Default.UI_START_MINIMIZED;
             m_UI_MINIMIZE_ON_EXIT                = DALMEVIA.Properties.Settings.Default.UI_MINIMIZE_ON_EXIT;
 
