@@ -278,7 +278,6 @@ namespace DALMEVIA.Classes
 
                 if (DGV.Rows.Count > 0)
                 { 
-            /****CURRENT CELL CHANGE********/
                     DGV.CurrentCell = null;
                     // Making a cell in the last row current scrolls the grid down to it.
                     DGV.CurrentCell = DGV.Rows[DGV.Rows.Count - 1].Cells[0];
@@ -474,7 +473,7 @@ namespace DALMEVIA.Classes
                 SQLiteDatabase objSQLiteDatabase        = new SQLiteDatabase();
 
 
-                objSQLiteDatabase.Delete(ActivityLogEvents.ACTIVITY_LOG_TABLE, "id = '" + this.strActivityLogID?.Replace("'", "''") + "'");
+                objSQLiteDatabase.Delete(ActivityLogEvents.ACTIVITY_LOG_TABLE, ActivityLog.ACTIVITY_LOG_ID + " = '" + this.strActivityLogID?.Replace("'", "''") + "'");
             }
 
 
@@ -502,7 +501,7 @@ namespace DALMEVIA.Classes
             public IList Request()
             {
                 List<Double>                retval = new List<Double>();
-                //1. Get Non-deleted recordsfor that day (select *)
+                // Non-deleted records for that day (select *)
 
                 long timestamp_start = WDutils.Utils.Unix.GetUnixTimestampSecondsFromDateTime(WDutils.Utils.Unix.GetDateTime_BeginningOfDay(DTDay).ToUniversalTime());
                 long timestamp_end = WDutils.Utils.Unix.GetUnixTimestampSecondsFromDateTime(WDutils.Utils.Unix.GetDateTime_EndOfDay(DTDay).ToUniversalTime());
