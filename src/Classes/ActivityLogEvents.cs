@@ -412,7 +412,7 @@ namespace DALMEVIA.Classes
                 ActivityLog objActivityLog              = getActivityLog.Request();
                 objActivityLog.setDeletedOn(WDutils.Utils.Unix.GetCurrentUnixTimestampSeconds());
 
-                UpdateActivityLog updatedActivityLog     = new UpdateActivityLog(objActivityLog);
+                UpdateActivityLog updatedActivityLog    = new UpdateActivityLog(objActivityLog);
                 updatedActivityLog.Publish();
 
             }
@@ -446,7 +446,7 @@ namespace DALMEVIA.Classes
                 ActivityLog objActivityLog              = getActivityLog.Request();
                 objActivityLog.setDeletedOn(-1);
 
-                UpdateActivityLog updatedActivityLog     = new UpdateActivityLog(objActivityLog);
+                UpdateActivityLog updatedActivityLog    = new UpdateActivityLog(objActivityLog);
                 updatedActivityLog.Publish();
 
             }
